@@ -61,7 +61,7 @@ public class CProviderParams
 	/// GetDiseqPort index out of range.
 	/// </summary>
 	public TDiseqDevice[] m_DiseqDevices;
-	public BaseTypes.DeviceID m_DeviceID;
+	public CDeviceID m_DeviceID;
 	public int m_RadioBufferingSize;
 	public int m_TvBufferingSize;
 	public bool m_bDynamicUrl;

@@ -46,13 +46,13 @@ public class CTransponderInfo
 	public int m_Frequency;
 	public int m_SymbolRate;
 	public bool m_IsVertPol;
-	public BaseTypes.EModulationValues m_Modulation;
-	public BaseTypes.DeviceID m_DeviceID;
-	public BaseTypes.EFecValues m_FEC;
+	public EModulationValues m_Modulation;
+	public CDeviceID m_DeviceID;
+	public EFecValues m_FEC;
 	public string m_Url;
-	public BaseTypes.ERollOffValues m_RollOff;
-	public BaseTypes.EPilotValues m_Pilot;
-	public BaseTypes.S2ExtParams m_S2Ext;
+	public ERollOffValues m_RollOff;
+	public EPilotValues m_Pilot;
+	public S2ExtParams m_S2Ext;
 
 	public CTransponderInfo()
 	{
@@ -61,18 +61,18 @@ public class CTransponderInfo
 		m_IsVertPol = false;
 		// Modulation, roll-off and pilot start at -1 rather than a member value, so a caller can
 		// tell "not set" apart from the enum value 0.
-		m_Modulation = unchecked((BaseTypes.EModulationValues)(-1));
+		m_Modulation = unchecked((EModulationValues)(-1));
 		// Names start empty, not null, while m_Url stays null.
 		string T = "";
 		m_ChName = T;
 		m_GroupName = T;
 		m_DeviceID.m_DllID = 0UL;
 		m_DeviceID.m_SubID = 0U;
-		m_DeviceID.m_Type = (BaseTypes.ETunerTypes)0;
-		m_FEC = (BaseTypes.EFecValues)0;
+		m_DeviceID.m_Type = (ETunerTypes)0;
+		m_FEC = (EFecValues)0;
 		m_Url = null;
-		m_RollOff = unchecked((BaseTypes.ERollOffValues)(-1));
-		m_Pilot = unchecked((BaseTypes.EPilotValues)(-1));
+		m_RollOff = unchecked((ERollOffValues)(-1));
+		m_Pilot = unchecked((EPilotValues)(-1));
 		m_S2Ext.Value = 0U;
 	}
 

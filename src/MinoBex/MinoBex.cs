@@ -140,6 +140,22 @@ namespace MinoBex
         public CIP m_MulticastGroup;
 
         /// <summary>
+        /// Compares the device ID, then TID, SID, satellite position, LNB and NID, and returns the
+        /// first nonzero difference. The frequency, the multicast group and m_PCR are left out.
+        /// </summary>
+        public int CompareIDWithoutFreq(System.ValueType id)
+        {
+            var b = (CChannelID)id;
+            var a = m_DevID.Compare2(b.m_DevID);
+            if (a == 0) a = m_TID - b.m_TID;
+            if (a == 0) a = m_SID - b.m_SID;
+            if (a == 0) a = m_SatPosition - b.m_SatPosition;
+            if (a == 0) a = m_LNB - b.m_LNB;
+            if (a == 0) a = m_NID - b.m_NID;
+            return a;
+        }
+
+        /// <summary>
         /// Two IDs are equal when they match without the frequency and also pass the frequency and
         /// multicast tests. If either frequency is 0, or the two differ by 1000 or less, the
         /// frequency counts as equal; 11000 and 11900 therefore match. For IPTV devices only, the
@@ -390,6 +406,17 @@ namespace MinoBex
 
 
     /// <summary>
+    /// One 408-byte entry of the engine's language list; it starts with a null-terminated UTF-16
+    /// string.
+    /// </summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential, Size = 408)]
+    internal struct TStringItem
+    {
+        int kx;
+    }
+
+
+    /// <summary>
     /// The two short fields are reused by stream type. For teletext they hold the page and
     /// magazine. For a CA system they hold the CA type and the EMM, with m_Pid as the ECM and the
     /// language ID as the provider (see the getters below).
@@ -503,6 +530,15 @@ namespace MinoBex
             FromEngineFormat(st);
         }
 
+        /// <summary>
+        /// Of the engine record only the channel ID is read; every other field gets its default.
+        /// </summary>
+        unsafe internal void FromEngineFormat(ChListFormat.TChannelInfoStruct* st)
+        {
+            ResetFields();
+            m_ID.FromEngineFormat(&st->m_ID);
+        }
+
         public CChannel()
         {
             ResetFields();
@@ -578,6 +614,18 @@ namespace MinoBex
         }
 
         public bool IsScrambled() => 0 != (m_ServiceStatus & 1);
+
+        /// <summary>
+        /// Tv when there is a video PID, else Radio when one of the streams is audio, else Other.
+        /// </summary>
+        public EChannelType GetChannelType()
+        {
+            if (m_VideoPID != 0)
+            {
+                return EChannelType.Tv;
+            }
+            return m_LngStreams != null && System.Array.Exists(m_LngStreams, s => s.IsAudioStream()) ? EChannelType.Radio : EChannelType.Other;
+        }
 
         public static bool IsDishNetwork2(int idp)
         {
@@ -731,7 +779,7 @@ namespace MinoBex
 
         public void AssignEvent(CEPGEvent2 b)
         {
-            if (m_Text2.Length != b.m_Text2.Length)
+            if (m_Text2 != b.m_Text2)
             {
                 m_Text2 = b.m_Text2;
             }
@@ -778,6 +826,23 @@ namespace MinoBex
         public string m_Command;
         public EActionItemParamType m_ParamType;
         public string m_ParamHint;
+    }
+
+
+    public enum EActionItemParamType
+    {
+        None,
+        Int,
+        String
+    }
+
+
+    /// <summary>
+    /// The DVB-S2 extension parameters, kept as one packed value.
+    /// </summary>
+    public struct S2ExtParams
+    {
+        public uint Value;
     }
 
 
