@@ -48,8 +48,8 @@ namespace MinoBex
                     continue;
                 }
                 string t = c.ThreeLetterISOLanguageName + " " + c.EnglishName;
-                char* d = (char*)((System.IntPtr)list + b * 408);
-                int n = System.Math.Min(t.Length, 408 / 2 - 1);
+                char* d = (char*)(list + b);
+                int n = System.Math.Min(t.Length, sizeof(TStringItem) / sizeof(char) - 1);
                 for (int i = 0; i < n; i++)
                 {
                     d[i] = t[i];
