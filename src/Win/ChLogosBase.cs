@@ -51,8 +51,9 @@ namespace Win
 			}
 			m_hMapFile = Module1.CreateFileMappingW(m_hFile, null, 2u, 0u, fileSize, null);
 			void* num2 = m_hMapFile;
-			if (num2 == (void*)-1)
+			if (num2 == null)
 			{
+				Module1.CloseHandle(m_hFile);
 				m_hFile = null;
 				return false;
 			}
@@ -169,9 +170,14 @@ namespace Win
 					return null;
 				}
 				System.Drawing.Image result;
+				// The image reads its stream for as long as it lives, so it gets a copy of the data
+				// that outlives both this call and the mapping.
+				System.IO.MemoryStream memoryStream = new System.IO.MemoryStream(num);
 				using (System.IO.UnmanagedMemoryStream unmanagedMemoryStream = new System.IO.UnmanagedMemoryStream((byte*)ptr2 + start, num))
 				{
-					result = System.Drawing.Image.FromStream(unmanagedMemoryStream);
+					unmanagedMemoryStream.CopyTo(memoryStream);
+					memoryStream.Position = 0;
+					result = System.Drawing.Image.FromStream(memoryStream);
 				}
 				return result;
 			}
