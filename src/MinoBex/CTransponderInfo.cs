@@ -59,20 +59,19 @@ public class CTransponderInfo
 		m_Frequency = 0;
 		m_SymbolRate = 0;
 		m_IsVertPol = false;
-		// Modulation, roll-off and pilot start at -1 rather than a member value, so a caller can
-		// tell "not set" apart from the enum value 0.
-		m_Modulation = unchecked((EModulationValues)(-1));
+		// Modulation, roll-off and pilot start at their -1 "not set" values, so a caller can tell
+		// them apart from the enum value 0.
+		m_Modulation = EModulationValues.M_NotDefined;
 		// Names start empty, not null, while m_Url stays null.
-		string T = "";
-		m_ChName = T;
-		m_GroupName = T;
+		m_ChName = "";
+		m_GroupName = "";
 		m_DeviceID.m_DllID = 0UL;
 		m_DeviceID.m_SubID = 0U;
 		m_DeviceID.m_Type = (ETunerTypes)0;
-		m_FEC = (EFecValues)0;
+		m_FEC = EFecValues.FEC_AUTO;
 		m_Url = null;
-		m_RollOff = unchecked((ERollOffValues)(-1));
-		m_Pilot = unchecked((EPilotValues)(-1));
+		m_RollOff = ERollOffValues.NotSet;
+		m_Pilot = EPilotValues.NotSet;
 		m_S2Ext.Value = 0U;
 	}
 
