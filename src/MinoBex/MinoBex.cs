@@ -16,23 +16,20 @@ namespace MinoBex
         /// </summary>
         public int Compare2(CDeviceID dev)
         {
-            uint b;
             // The sub IDs are subtracted as unsigned and then cast to int, so the sign follows the
             // wrapped difference. It is not a true ordering when the two IDs are more than
             // int.MaxValue apart.
-            var a = (int)(m_SubID - (b = dev.m_SubID));
+            var a = (int)(m_SubID - dev.m_SubID);
             if (a != 0)
             {
                 return a;
             }
-            ETunerTypes v;
-            var a2 = (int)m_Type - (int)(v = dev.m_Type);
+            var a2 = (int)m_Type - (int)dev.m_Type;
             if (a2 != 0)
             {
                 return a2;
             }
-            ulong t = m_DllID;
-            return t.CompareTo(dev.m_DllID);
+            return m_DllID.CompareTo(dev.m_DllID);
         }
 
         /// <summary>
@@ -163,8 +160,6 @@ namespace MinoBex
         /// </summary>
         public int CompareID(System.ValueType id)
         {
-            uint b;
-            int s;
             var a = CompareIDWithoutFreq(id);
             if (a != 0)
             {
@@ -172,10 +167,10 @@ namespace MinoBex
             }
             // The frequency difference is returned only when it exceeds 1000. Smaller drifts of
             // the same transponder give 0.
-            var a2 = ((s = m_Frequency) != 0) && ((((CChannelID)(object)id).m_Frequency) != 0) && (System.Math.Abs(s - ((CChannelID)(object)id).m_Frequency) > 1000) ? (m_Frequency - ((CChannelID)(object)id).m_Frequency) : 0;
+            var a2 = (m_Frequency != 0) && (((CChannelID)id).m_Frequency != 0) && (System.Math.Abs(m_Frequency - ((CChannelID)id).m_Frequency) > 1000) ? (m_Frequency - ((CChannelID)id).m_Frequency) : 0;
             // The multicast value is widened to long before subtracting, then truncated to int for
             // the sign.
-            return a2 != 0 ? a2 : ((m_DevID.m_Type != ETunerTypes.IPTV) || ((b = m_MulticastGroup.m_Value) == ((CChannelID)(object)id).m_MulticastGroup.m_Value) ? 0 : (int)(b - (long)(ulong)((CChannelID)(object)id).m_MulticastGroup.m_Value));
+            return a2 != 0 ? a2 : ((m_DevID.m_Type != ETunerTypes.IPTV) || (m_MulticastGroup.m_Value == ((CChannelID)id).m_MulticastGroup.m_Value) ? 0 : (int)(m_MulticastGroup.m_Value - (long)((CChannelID)id).m_MulticastGroup.m_Value));
         }
 
         /// <summary>
@@ -185,16 +180,7 @@ namespace MinoBex
         /// </summary>
         public string GetAsString()
         {
-            ulong s;
-            uint t;
-            uint v;
-            uint x;
-            uint y = (uint)(m_DevID.m_Type);
-            x = m_DevID.m_SubID;
-            s = m_DevID.m_DllID;
-            v = (uint)s;
-            t = (uint)(s >> 32);
-            return string.Format("{{{0},{1},{2},{3},{4},{5} dev {6},{7},{8},{9},{10}}}", m_TID, m_SID, m_SatPosition, m_LNB, m_NID, m_Frequency, y, x, v, t, m_MulticastGroup.m_Value);
+            return string.Format("{{{0},{1},{2},{3},{4},{5} dev {6},{7},{8},{9},{10}}}", m_TID, m_SID, m_SatPosition, m_LNB, m_NID, m_Frequency, (uint)m_DevID.m_Type, m_DevID.m_SubID, (uint)m_DevID.m_DllID, (uint)(m_DevID.m_DllID >> 32), m_MulticastGroup.m_Value);
         }
 
         /// <summary>
@@ -204,90 +190,83 @@ namespace MinoBex
         /// </summary>
         public bool PutFromString(string line)
         {
-            var a = line.IndexOf('{');
-            int t;
-            var a2 = line.IndexOf('}');
-            t = line.IndexOf(" dev ");
-            if ((a >= 0) && (t >= a) && (a2 >= t))
+            var open = line.IndexOf('{');
+            var close = line.IndexOf('}');
+            var dev = line.IndexOf(" dev ");
+            if ((open >= 0) && (dev >= open) && (close >= dev))
             {
-                var b = line.Substring(a + 1, t - a - 1).Split(new char[] {
+                var ids = line.Substring(open + 1, dev - open - 1).Split(new char[] {
         ','
       });
                 // Exactly six values must come before " dev ". After it, at least four are
                 // required and the multicast group is an optional fifth.
-                if (b.Length != 6)
+                if (ids.Length != 6)
                 {
                     return false;
                 }
-                if (!(ushort.TryParse(b[0], out m_TID)))
+                if (!(ushort.TryParse(ids[0], out m_TID)))
                 {
                     return false;
                 }
-                if (!(ushort.TryParse(b[1], out m_SID)))
+                if (!(ushort.TryParse(ids[1], out m_SID)))
                 {
                     return false;
                 }
-                if (!(ushort.TryParse(b[2], out m_SatPosition)))
+                if (!(ushort.TryParse(ids[2], out m_SatPosition)))
                 {
                     return false;
                 }
-                if (!(ushort.TryParse(b[3], out m_LNB)))
+                if (!(ushort.TryParse(ids[3], out m_LNB)))
                 {
                     return false;
                 }
-                if (!(ushort.TryParse(b[4], out m_NID)))
+                if (!(ushort.TryParse(ids[4], out m_NID)))
                 {
                     return false;
                 }
-                if (!(int.TryParse(b[5], out m_Frequency)))
+                if (!(int.TryParse(ids[5], out m_Frequency)))
                 {
                     return false;
                 }
-                var s = line.Substring(t + 5, a2 - t - 5).Split(new char[] {
+                var devIDs = line.Substring(dev + 5, close - dev - 5).Split(new char[] {
             ','
         });
-                uint by = default;
-                uint ch = default;
-                uint cl = default;
-                uint x = 0u;
-                if (s.Length < 4)
+                uint multicast = 0u;
+                if (devIDs.Length < 4)
                 {
                     return false;
                 }
-                if (!(uint.TryParse(s[0], out uint cp)))
+                if (!(uint.TryParse(devIDs[0], out uint type)))
                 {
                     return false;
                 }
-                cl = 0u;
-                ch = 0u;
-                by = 0u;
-                if (!(uint.TryParse(s[1], out cl)))
+                if (!(uint.TryParse(devIDs[1], out uint subID)))
                 {
                     return false;
                 }
-                if (!(uint.TryParse(s[2], out ch)))
+                if (!(uint.TryParse(devIDs[2], out uint dllLow)))
                 {
                     return false;
                 }
-                if (!(uint.TryParse(s[3], out by)))
+                if (!(uint.TryParse(devIDs[3], out uint dllHigh)))
                 {
                     return false;
                 }
-                if (s.Length >= 5)
+                if (devIDs.Length >= 5)
                 {
                     // A malformed fifth value is treated as no multicast group (0) and does not
                     // fail the parse.
-                    if (!(uint.TryParse(s[4], out x)))
+                    if (!(uint.TryParse(devIDs[4], out multicast)))
                     {
-                        x = 0u;
+                        multicast = 0u;
                     }
                 }
-                m_DevID.m_Type = (ETunerTypes)cp;
-                m_DevID.m_SubID = cl;
+                m_DevID.m_Type = (ETunerTypes)type;
+                m_DevID.m_SubID = subID;
                 // Rebuilds the DLL ID as high * 2^32 + low. For example, high 1 and low 5 give
                 // 4294967301.
-                m_DevID.m_DllID = (by * 4294967296ul) + ch;
-                m_MulticastGroup.m_Value = x;
+                m_DevID.m_DllID = (dllHigh * 4294967296ul) + dllLow;
+                m_MulticastGroup.m_Value = multicast;
                 return true;
             }
             return false;
@@ -382,25 +361,24 @@ namespace MinoBex
         /// </summary>
         unsafe public static System.Collections.Specialized.StringCollection GetList()
         {
-            uint b;
-            TStringItem* s;
-            int v;
-            System.Collections.Specialized.StringCollection x = new System.Collections.Specialized.StringCollection();
-            var t1 = (TStringItem*)Module1.@new(244800u);
-            v = Module1.Text_ISO639_GetList(t1, 600);
-            if (0 < v)
+            uint left;
+            TStringItem* item;
+            System.Collections.Specialized.StringCollection list = new System.Collections.Specialized.StringCollection();
+            var items = (TStringItem*)Module1.@new(244800u);
+            var count = Module1.Text_ISO639_GetList(items, 600);
+            if (0 < count)
             {
-                s = t1;
-                b = (uint)v;
+                item = items;
+                left = (uint)count;
                 do
                 {
-                    x.Add(new string((char*)s));
-                    s = (TStringItem*)((System.IntPtr)s + 408);
-                    b--;
-                } while (b > 0);
+                    list.Add(new string((char*)item));
+                    item++;
+                    left--;
+                } while (left > 0);
             }
-            Module1.delete(t1);
-            return x;
+            Module1.delete(items);
+            return list;
         }
     }
 
@@ -458,28 +436,21 @@ namespace MinoBex
         /// </summary>
         public int GetChannelNumber()
         {
-            short b;
-            int s;
-            s = m_ancillary_page_id_MagazineNumber == 0 ? 8 : (int)m_ancillary_page_id_MagazineNumber;
-            b = m_composition_page_id_PageNumber;
-            return (((b >> 4) + (s * 10)) * 10) + (b & 15);
+            var magazine = m_ancillary_page_id_MagazineNumber == 0 ? 8 : m_ancillary_page_id_MagazineNumber;
+            var page = m_composition_page_id_PageNumber;
+            return (((page >> 4) + (magazine * 10)) * 10) + (page & 15);
         }
 
         /// <summary>
         /// This is the inverse of GetChannelNumber. 150 gives page 0x50 and magazine 1. 888 gives
         /// page 0x88, and its magazine 8 is stored as 0.
         /// </summary>
-        public void SetByNumber(int v)
+        public void SetByNumber(int number)
         {
-            int b;
-            var s = v / 100;
+            var magazine = number / 100;
             // This works out to tens * 16 + units. For 150: 5 * 16 - 150 + 150 = 80 = 0x50.
-            m_composition_page_id_PageNumber = (short)((((v - (s * 100)) / 10 * 16) - (v / 10 * 10)) + v);
-            b = s;
-            int x;
-            x = b != 8 ? b : 0;
-            int t = x;
-            m_ancillary_page_id_MagazineNumber = (short)t;
+            m_composition_page_id_PageNumber = (short)((((number - (magazine * 100)) / 10 * 16) - (number / 10 * 10)) + number);
+            m_ancillary_page_id_MagazineNumber = (short)(magazine != 8 ? magazine : 0);
         }
 
         public ushort GetCaType() => (ushort)m_ancillary_page_id_MagazineNumber;
@@ -556,8 +527,7 @@ namespace MinoBex
         /// </summary>
         public void Assign(CChannel channel, bool bIncludeCaption)
         {
-            ref var b = ref m_ID;
-            b = channel.m_ID;
+            m_ID = channel.m_ID;
             if (bIncludeCaption)
             {
                 m_Caption = channel.m_Caption;
@@ -599,18 +569,13 @@ namespace MinoBex
         /// </summary>
         public EImageIndex GetImageIndex()
         {
-            int b;
-            b = m_ServiceStatus & 1;
-            return (EImageIndex)((int)GetChannelType() * 2 + b + 1);
+            return (EImageIndex)((int)GetChannelType() * 2 + (m_ServiceStatus & 1) + 1);
         }
 
-        public void SetScrambled(bool b)
+        public void SetScrambled(bool scrambled)
         {
-            int t;
-            t = !b ? 0 : 1;
-            int s = t;
             // Only bit 0 changes. The other status bits are kept.
-            m_ServiceStatus = (sbyte)(m_ServiceStatus & -2 | s);
+            m_ServiceStatus = (sbyte)(m_ServiceStatus & -2 | (scrambled ? 1 : 0));
         }
 
         public bool IsScrambled() => 0 != (m_ServiceStatus & 1);
@@ -663,11 +628,9 @@ namespace MinoBex
 
         public static bool IsEmptyName(string s)
         {
-            int b;
             // Both an empty caption and an engine placeholder starting with "noname " count as
             // empty. A null string throws.
-            b = (s.Length == 0) || s.StartsWith("noname ", System.StringComparison.Ordinal) ? 1 : 0;
-            return 0 != b;
+            return (s.Length == 0) || s.StartsWith("noname ", System.StringComparison.Ordinal);
         }
 
         /// <summary>
@@ -772,23 +735,20 @@ namespace MinoBex
 
         public string GetDescription()
         {
-            int b;
-            b = m_TextDiv;
-            return m_Text2.Substring(b, m_Text2.Length - b);
+            return m_Text2.Substring(m_TextDiv, m_Text2.Length - m_TextDiv);
         }
 
-        public void AssignEvent(CEPGEvent2 b)
+        public void AssignEvent(CEPGEvent2 ev)
         {
-            if (m_Text2 != b.m_Text2)
+            if (m_Text2 != ev.m_Text2)
             {
-                m_Text2 = b.m_Text2;
+                m_Text2 = ev.m_Text2;
             }
-            ref var s = ref m_LanguageID;
-            s = b.m_LanguageID;
-            m_TextDiv = b.m_TextDiv;
-            m_ParentControl = b.m_ParentControl;
-            m_Content = b.m_Content;
-            m_bCrypted = b.m_bCrypted;
+            m_LanguageID = ev.m_LanguageID;
+            m_TextDiv = ev.m_TextDiv;
+            m_ParentControl = ev.m_ParentControl;
+            m_Content = ev.m_Content;
+            m_bCrypted = ev.m_bCrypted;
         }
     }
 
@@ -851,16 +811,11 @@ namespace MinoBex
 
         unsafe public static void SetWindowCaption(System.Windows.Forms.Control parent, bool caption)
         {
-            uint b;
-            System.IntPtr s;
-            System.IntPtr t;
-            t = parent.Handle;
-            b = (uint)Module1.GetWindowLongW((MinoBex.HWND__*)t.ToPointer(), -16);
+            uint style = (uint)Module1.GetWindowLongW((HWND__*)parent.Handle.ToPointer(), -16);
             // GWL_STYLE (-16) gets the WS_CAPTION bits 0x00C00000 set or cleared. The clear mask
             // is the bitwise complement of those bits. The window frame is not redrawn here.
-            b = caption ? b | 12582912u : b & 4282384383u;
-            s = parent.Handle;
-            Module1.SetWindowLongW((MinoBex.HWND__*)s.ToPointer(), -16, (int)b);
+            style = caption ? style | 12582912u : style & 4282384383u;
+            Module1.SetWindowLongW((HWND__*)parent.Handle.ToPointer(), -16, (int)style);
         }
     }
 
