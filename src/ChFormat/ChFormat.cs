@@ -103,51 +103,42 @@ namespace ChFormat
         /// </summary>
         public static System.Collections.Specialized.StringCollection LoadTreeList(string path)
         {
-            int b;
-            string s;
-            int t;
-            int v;
-            System.Collections.Specialized.StringCollection x;
             // The path is joined by plain concatenation, so it must already end with a separator.
-            IniFiles.CIniFile y = new IniFiles.CIniFile(path + "Channels.ini");
-            x = new System.Collections.Specialized.StringCollection();
-            v = y.ReadInt("ChannelTreeCollection", "Count", 0);
-            b = 0;
-            if (0 < v)
+            IniFiles.CIniFile ini = new IniFiles.CIniFile(path + "Channels.ini");
+            var names = new System.Collections.Specialized.StringCollection();
+            var count = ini.ReadInt("ChannelTreeCollection", "Count", 0);
+            var i = 0;
+            if (0 < count)
             {
                 do
                 {
-                    t = b + 1;
-                    s = y.ReadString("ChannelTreeCollection", "name" + t, "");
-                    if (s.Length > 0)
+                    var name = ini.ReadString("ChannelTreeCollection", "name" + (i + 1), "");
+                    if (name.Length > 0)
                     {
-                        x.Add(s);
+                        names.Add(name);
                     }
-                    b = t;
-                } while (b < v);
+                    i++;
+                } while (i < count);
             }
-            return x;
+            return names;
         }
 
-        public static void SaveTreeList(string path, System.Collections.Specialized.StringCollection __unnamed001)
+        public static void SaveTreeList(string path, System.Collections.Specialized.StringCollection names)
         {
             // Deleting the file first stops stale nameN keys from an earlier, longer list from
             // surviving past the new Count. Deleting a file that does not exist is not an error.
             System.IO.File.Delete(path + "Channels.ini");
-            int b;
-            int s;
-            IniFiles.CIniFile t = new IniFiles.CIniFile(path + "Channels.ini");
-            t.WriteInt("ChannelTreeCollection", "Count", __unnamed001.Count);
-            b = 0;
-            if (0 < __unnamed001.Count)
+            IniFiles.CIniFile ini = new IniFiles.CIniFile(path + "Channels.ini");
+            ini.WriteInt("ChannelTreeCollection", "Count", names.Count);
+            var i = 0;
+            if (0 < names.Count)
             {
                 do
                 {
-                    s = b + 1;
                     // The keys are 1-based (name1 and up) to match LoadTreeList.
-                    t.WriteString("ChannelTreeCollection", "name" + s, __unnamed001[b]);
-                    b = s;
-                } while (b < __unnamed001.Count);
+                    ini.WriteString("ChannelTreeCollection", "name" + (i + 1), names[i]);
+                    i++;
+                } while (i < names.Count);
             }
         }
     }
