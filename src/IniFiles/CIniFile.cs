@@ -15,9 +15,7 @@ namespace IniFiles
         /// </summary>
         public bool ReadBool(string Section, string name, bool def)
         {
-            int b;
-            b = ReadInt(Section, name, def ? 1 : 0);
-            return 0 != b;
+            return 0 != ReadInt(Section, name, def ? 1 : 0);
         }
 
         public void WriteBool(string Section, string name, bool def)
@@ -30,14 +28,14 @@ namespace IniFiles
         /// </summary>
         public bool DeleteSection(string Section)
         {
-            System.Collections.Generic.List<string> b = ReadLines();
-            int s = FindSection(b, Section);
-            if (s < 0)
+            System.Collections.Generic.List<string> lines = ReadLines();
+            int section = FindSection(lines, Section);
+            if (section < 0)
             {
                 return false;
             }
-            b.RemoveRange(s, SectionEnd(b, s) - s);
-            System.IO.File.WriteAllLines(m_IniName, b);
+            lines.RemoveRange(section, SectionEnd(lines, section) - section);
+            System.IO.File.WriteAllLines(m_IniName, lines);
             return true;
         }
 
@@ -47,10 +45,10 @@ namespace IniFiles
         /// </summary>
         public string ReadString(string Section, string name, string def)
         {
-            System.Collections.Generic.List<string> b = ReadLines();
-            int s = FindSection(b, Section);
-            int t = s < 0 ? -1 : FindKey(b, s, name);
-            return t < 0 ? def : b[t].Substring(b[t].IndexOf('=') + 1).Trim();
+            System.Collections.Generic.List<string> lines = ReadLines();
+            int section = FindSection(lines, Section);
+            int key = section < 0 ? -1 : FindKey(lines, section, name);
+            return key < 0 ? def : lines[key].Substring(lines[key].IndexOf('=') + 1).Trim();
         }
 
         /// <summary>
@@ -58,8 +56,7 @@ namespace IniFiles
         /// </summary>
         public int ReadInt(string Section, string name, int def)
         {
-            int b;
-            return int.TryParse(ReadString(Section, name, ""), out b) ? b : def;
+            return int.TryParse(ReadString(Section, name, ""), out int value) ? value : def;
         }
 
         /// <summary>
@@ -67,23 +64,23 @@ namespace IniFiles
         /// </summary>
         public void WriteString(string Section, string name, string value)
         {
-            System.Collections.Generic.List<string> b = ReadLines();
-            int s = FindSection(b, Section);
-            if (s < 0)
+            System.Collections.Generic.List<string> lines = ReadLines();
+            int section = FindSection(lines, Section);
+            if (section < 0)
             {
-                b.Add("[" + Section + "]");
-                s = b.Count - 1;
+                lines.Add("[" + Section + "]");
+                section = lines.Count - 1;
             }
-            int t = FindKey(b, s, name);
-            if (t < 0)
+            int key = FindKey(lines, section, name);
+            if (key < 0)
             {
-                b.Insert(SectionEnd(b, s), name + "=" + value);
+                lines.Insert(SectionEnd(lines, section), name + "=" + value);
             }
             else
             {
-                b[t] = name + "=" + value;
+                lines[key] = name + "=" + value;
             }
-            System.IO.File.WriteAllLines(m_IniName, b);
+            System.IO.File.WriteAllLines(m_IniName, lines);
         }
 
         public void WriteInt(string Section, string name, int value)
@@ -105,33 +102,33 @@ namespace IniFiles
         }
 
         /// <summary>
-        /// The line after the last nonblank line of the section whose header is at line s.
+        /// The line after the last nonblank line of the section whose header is at line section.
         /// </summary>
-        private static int SectionEnd(System.Collections.Generic.List<string> lines, int s)
+        private static int SectionEnd(System.Collections.Generic.List<string> lines, int section)
         {
-            int b = s + 1;
-            for (int t = s + 1; t < lines.Count && !lines[t].TrimStart().StartsWith("["); t++)
+            int end = section + 1;
+            for (int i = section + 1; i < lines.Count && !lines[i].TrimStart().StartsWith("["); i++)
             {
-                if (lines[t].Trim().Length > 0)
+                if (lines[i].Trim().Length > 0)
                 {
-                    b = t + 1;
+                    end = i + 1;
                 }
             }
-            return b;
+            return end;
         }
 
         /// <summary>
-        /// The line of name= in the section whose header is at line s, or -1.
+        /// The line of name= in the section whose header is at line section, or -1.
         /// </summary>
-        private static int FindKey(System.Collections.Generic.List<string> lines, int s, string name)
+        private static int FindKey(System.Collections.Generic.List<string> lines, int section, string name)
         {
-            int e = SectionEnd(lines, s);
-            for (int t = s + 1; t < e; t++)
+            int end = SectionEnd(lines, section);
+            for (int i = section + 1; i < end; i++)
             {
-                int b = lines[t].IndexOf('=');
-                if (b > 0 && string.Equals(lines[t].Substring(0, b).Trim(), name, System.StringComparison.OrdinalIgnoreCase))
+                int equals = lines[i].IndexOf('=');
+                if (equals > 0 && string.Equals(lines[i].Substring(0, equals).Trim(), name, System.StringComparison.OrdinalIgnoreCase))
                 {
-                    return t;
+                    return i;
                 }
             }
             return -1;
