@@ -35,29 +35,29 @@ namespace MinoBex
         /// </summary>
         internal static int Text_ISO639_GetList(TStringItem* list, int max)
         {
-            int b = 0;
-            System.Collections.Generic.HashSet<string> s = new System.Collections.Generic.HashSet<string>();
+            int count = 0;
+            System.Collections.Generic.HashSet<string> codes = new System.Collections.Generic.HashSet<string>();
             foreach (System.Globalization.CultureInfo c in System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.NeutralCultures))
             {
-                if (b >= max)
+                if (count >= max)
                 {
                     break;
                 }
-                if (c.Name.Length == 0 || !s.Add(c.ThreeLetterISOLanguageName))
+                if (c.Name.Length == 0 || !codes.Add(c.ThreeLetterISOLanguageName))
                 {
                     continue;
                 }
-                string t = c.ThreeLetterISOLanguageName + " " + c.EnglishName;
-                char* d = (char*)(list + b);
-                int n = System.Math.Min(t.Length, sizeof(TStringItem) / sizeof(char) - 1);
-                for (int i = 0; i < n; i++)
+                string text = c.ThreeLetterISOLanguageName + " " + c.EnglishName;
+                char* dest = (char*)(list + count);
+                int length = System.Math.Min(text.Length, sizeof(TStringItem) / sizeof(char) - 1);
+                for (int i = 0; i < length; i++)
                 {
-                    d[i] = t[i];
+                    dest[i] = text[i];
                 }
-                d[n] = '\0';
-                b++;
+                dest[length] = '\0';
+                count++;
             }
-            return b;
+            return count;
         }
 
         internal static bool Device_Diseq_SetUsalsSettings(bool enabled, double latitude, double longitude)
@@ -70,9 +70,8 @@ namespace MinoBex
 
         internal static int GetWindowLongW(HWND__* window, int index)
         {
-            int b;
-            m_WindowLongs.TryGetValue(((System.IntPtr)window, index), out b);
-            return b;
+            m_WindowLongs.TryGetValue(((System.IntPtr)window, index), out int value);
+            return value;
         }
 
         /// <summary>
@@ -80,9 +79,9 @@ namespace MinoBex
         /// </summary>
         internal static int SetWindowLongW(HWND__* window, int index, int value)
         {
-            int b = GetWindowLongW(window, index);
+            int previous = GetWindowLongW(window, index);
             m_WindowLongs[((System.IntPtr)window, index)] = value;
-            return b;
+            return previous;
         }
     }
 }
