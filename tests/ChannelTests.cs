@@ -5,12 +5,12 @@ public class ChannelTests
 {
     static CChannelID Id(ETunerTypes type, ushort sid, int frequency, uint multicast)
     {
-        var b = new CChannelID { m_TID = 1, m_SID = sid, m_SatPosition = 192, m_LNB = 2, m_NID = 3, m_PCR = 4, m_Frequency = frequency };
-        b.m_DevID.m_Type = type;
-        b.m_DevID.m_SubID = 7;
-        b.m_DevID.m_DllID = 0x500000009UL;
-        b.m_MulticastGroup = new CIP(multicast);
-        return b;
+        var id = new CChannelID { m_TID = 1, m_SID = sid, m_SatPosition = 192, m_LNB = 2, m_NID = 3, m_PCR = 4, m_Frequency = frequency };
+        id.m_DevID.m_Type = type;
+        id.m_DevID.m_SubID = 7;
+        id.m_DevID.m_DllID = 0x500000009UL;
+        id.m_MulticastGroup = new CIP(multicast);
+        return id;
     }
 
     [Fact]

@@ -9,9 +9,9 @@ public class IniFileTests
     // The library joins folder and file name by concatenation, so the folder ends with a separator.
     static string NewFolder()
     {
-        string b = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
-        Directory.CreateDirectory(b);
-        return b;
+        string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+        Directory.CreateDirectory(folder);
+        return folder;
     }
 
     [Fact]
@@ -56,9 +56,9 @@ public class IniFileTests
 
     static StringCollection Names(params string[] names)
     {
-        var b = new StringCollection();
-        b.AddRange(names);
-        return b;
+        var list = new StringCollection();
+        list.AddRange(names);
+        return list;
     }
 
     [Fact]
