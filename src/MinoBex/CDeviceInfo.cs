@@ -39,11 +39,11 @@ namespace MinoBex
 using static MinoBex.BaseTypes;
 
 
+/// <summary>
+/// Device description, capabilities, state and ID for a tuner.
+/// </summary>
 public partial class CDeviceInfo
 {
-	/// <summary>
-	/// Device description, capabilities, state and ID for a tuner.
-	/// </summary>
 	public string m_Name2;
 	public string m_FileName;
 	public string m_Author;

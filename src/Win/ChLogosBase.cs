@@ -149,9 +149,9 @@ namespace Win
 			while (name < ptr);
 		}
 
-		private System.Drawing.Image CreateImageByIndex(int size)
+		private System.Drawing.Image CreateImageByIndex(int index)
 		{
-			byte* ptr = (byte*)m_pNames + size * 408;
+			byte* ptr = (byte*)m_pNames + index * 408;
 			int num = *(int*)(ptr + 404);
 			// A zero size marks an entry whose picture lives in a separate file rather than in the
 			// mapped data.
