@@ -51,9 +51,9 @@ public partial class CDeviceInfo
 	public int m_ApiVersion;
 	public EDeviceCaps m_Caps;
 	public EDeviceState m_State;
-	public BaseTypes.DeviceID m_ID;
+	public CDeviceID m_ID;
 
-	public CDeviceInfo(BaseTypes.DeviceID devID)
+	public CDeviceInfo(CDeviceID devID)
 	{		
 		m_ID = devID;
 	}
@@ -94,10 +94,10 @@ public partial class CDeviceInfo
 	public static CSignalInfo GetSignalState(CGraph graph)
 	{
 		// Uses an empty device ID, so the graph decides which device is asked.
-		return GetSignalState(DeviceID.Empty(), graph);
+		return GetSignalState(CDeviceID.Empty(), graph);
 	}
 
-	public static CSignalInfo GetSignalState(BaseTypes.DeviceID devid)
+	public static CSignalInfo GetSignalState(CDeviceID devid)
 	{
 		// Passes no graph, so only the device ID selects the device.
 		return GetSignalState(devid, null);
