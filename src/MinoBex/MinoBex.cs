@@ -73,7 +73,7 @@ namespace MinoBex
         unsafe internal void ToEngineFormat(ChListFormat.TDeviceID* dest) {
             *(long*)((System.IntPtr)dest + 5) = (long)m_DllID;
             *(int*)dest = (int)m_SubID;
-            *(sbyte*)((System.IntPtr)dest + 4) = (sbyte)(int)m_Type;
+            *(sbyte*)((System.IntPtr)dest + 4) = (sbyte)m_Type;
         }
     }
 
