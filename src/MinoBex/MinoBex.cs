@@ -142,13 +142,13 @@ namespace MinoBex
         /// </summary>
         public int CompareIDWithoutFreq(System.ValueType id)
         {
-            var b = (CChannelID)id;
-            var a = m_DevID.Compare2(b.m_DevID);
-            if (a == 0) a = m_TID - b.m_TID;
-            if (a == 0) a = m_SID - b.m_SID;
-            if (a == 0) a = m_SatPosition - b.m_SatPosition;
-            if (a == 0) a = m_LNB - b.m_LNB;
-            if (a == 0) a = m_NID - b.m_NID;
+            var other = (CChannelID)id;
+            var a = m_DevID.Compare2(other.m_DevID);
+            if (a == 0) a = m_TID - other.m_TID;
+            if (a == 0) a = m_SID - other.m_SID;
+            if (a == 0) a = m_SatPosition - other.m_SatPosition;
+            if (a == 0) a = m_LNB - other.m_LNB;
+            if (a == 0) a = m_NID - other.m_NID;
             return a;
         }
 
@@ -160,6 +160,7 @@ namespace MinoBex
         /// </summary>
         public int CompareID(System.ValueType id)
         {
+            var other = (CChannelID)id;
             var a = CompareIDWithoutFreq(id);
             if (a != 0)
             {
@@ -167,10 +168,10 @@ namespace MinoBex
             }
             // The frequency difference is returned only when it exceeds 1000. Smaller drifts of
             // the same transponder give 0.
-            var a2 = (m_Frequency != 0) && (((CChannelID)id).m_Frequency != 0) && (System.Math.Abs(m_Frequency - ((CChannelID)id).m_Frequency) > 1000) ? (m_Frequency - ((CChannelID)id).m_Frequency) : 0;
+            var a2 = (m_Frequency != 0) && (other.m_Frequency != 0) && (System.Math.Abs(m_Frequency - other.m_Frequency) > 1000) ? (m_Frequency - other.m_Frequency) : 0;
             // The multicast value is widened to long before subtracting, then truncated to int for
             // the sign.
-            return a2 != 0 ? a2 : ((m_DevID.m_Type != ETunerTypes.IPTV) || (m_MulticastGroup.m_Value == ((CChannelID)id).m_MulticastGroup.m_Value) ? 0 : (int)(m_MulticastGroup.m_Value - (long)((CChannelID)id).m_MulticastGroup.m_Value));
+            return a2 != 0 ? a2 : ((m_DevID.m_Type != ETunerTypes.IPTV) || (m_MulticastGroup.m_Value == other.m_MulticastGroup.m_Value) ? 0 : (int)(m_MulticastGroup.m_Value - (long)other.m_MulticastGroup.m_Value));
         }
 
         /// <summary>
@@ -811,11 +812,12 @@ namespace MinoBex
 
         unsafe public static void SetWindowCaption(System.Windows.Forms.Control parent, bool caption)
         {
-            uint style = (uint)Module1.GetWindowLongW((HWND__*)parent.Handle.ToPointer(), -16);
+            var window = (HWND__*)parent.Handle.ToPointer();
+            uint style = (uint)Module1.GetWindowLongW(window, -16);
             // GWL_STYLE (-16) gets the WS_CAPTION bits 0x00C00000 set or cleared. The clear mask
             // is the bitwise complement of those bits. The window frame is not redrawn here.
             style = caption ? style | 12582912u : style & 4282384383u;
-            Module1.SetWindowLongW((HWND__*)parent.Handle.ToPointer(), -16, (int)style);
+            Module1.SetWindowLongW(window, -16, (int)style);
         }
     }
 
